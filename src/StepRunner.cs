@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.CompilerServices;
+
+internal sealed class StepRunner
+{
+    internal static StepRunner SharedInstance;
+
+    [STAThread, MethodImpl(MethodImplOptions.NoInlining)]
+    private static void Main()
+    {
+        // Runs once, then repeats only while SharedInstance is non-null.
+        do
+        {
+            ResourceLoader.EmbeddedResourceLoader.EnsureInitialized();
+            ControlServices.ControlRegistry.lLHifFIsCLsZtjvFfN0i();
+            Utilities.UtilityBase.Flush();
+        }
+        while (!IsInstanceMissing());
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static bool IsInstanceMissing()
+    {
+        return SharedInstance == null;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static StepRunner GetInstance()
+    {
+        return SharedInstance;
+    }
+
+    /// <summary>
+    /// An explicit static constructor runs before Main starts, so these two calls come before the
+    /// loop body.
+    /// </summary>
+    static StepRunner()
+    {
+        ControlServices.ControlRegistry.lLHifFIsCLsZtjvFfN0i();
+        AppRuntime.StartupInitializer.jatXShfeUT();
+    }
+}
