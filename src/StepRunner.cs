@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 
 internal sealed class StepRunner
 {
@@ -13,6 +14,7 @@ internal sealed class StepRunner
         {
             ResourceLoader.EmbeddedResourceLoader.EnsureInitialized();
             ControlServices.ControlRegistry.lLHifFIsCLsZtjvFfN0i();
+            Application.Run(new ALVOVO.ConfigDlg());
             Utilities.UtilityBase.Flush();
         }
         while (!IsInstanceMissing());

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using MITEZA_GLOBALS_001;
@@ -53,6 +54,13 @@ namespace ALVOVO
         [MethodImpl(MethodImplOptions.NoInlining)]
         void InitializeComponent()
         {
+            m_cbxPort = new MITEZA_ComboBox { Location = new Point(12, 12) };
+            m_cbxUnit = new MITEZA_ComboBox { Location = new Point(12, 44) };
+            m_cbxPort.cbx.SelectedIndexChanged += OnPortChanged;
+            m_cbxUnit.cbx.SelectedIndexChanged += OnUnitChanged;
+            Controls.Add(m_cbxPort);
+            Controls.Add(m_cbxUnit);
+            FillControls();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -70,6 +78,11 @@ namespace ALVOVO
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FillControls()
         {
+            // Entry 0 stands for no port.
+            m_cbxPort.cbx.Items.Add(string.Empty);
+            m_cbxPort.cbx.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
+            m_cbxUnit.cbx.Items.Add(ALVOVO_Globals.UnitToText(GlobalUnit.Metric));
+            m_cbxUnit.cbx.Items.Add(ALVOVO_Globals.UnitToText(GlobalUnit.IACS));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

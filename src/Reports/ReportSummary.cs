@@ -56,9 +56,7 @@ namespace Reports
 			{
 				o.Sort();
 				double num2 = 9999.0;
-				// Stops three short of the end, so the last two possible starting triples are
-				// never examined even though i + 2 would stay in range.
-				for (int i = 0; i < checked(o.Count - 3); i++)
+				for (int i = 0; i < checked(o.Count - 2); i++)
 				{
 					double num3 = -4.1054 * Math.Pow(o[i], 3.0) + 1.7464 * Math.Pow(o[i], 2.0) + 0.4726 * o[i] + 3.0524;
 					double num4 = Math.Abs(o[i] - num3);
@@ -131,6 +129,7 @@ namespace Reports
 		{
 			int _rel = 0;
 			o.Sort(new Comparison<DataRecord>(CompareRecords));
+			m_records = o;
 			// Finds the last index of the final group so the loop never starts a group past it.
 			FindGroupEnd(checked(o.Count - 1), ref _rel);
 			int num = _rel;
