@@ -36,8 +36,8 @@ public class DataRecordTests
 	[Fact]
 	public void EachColumnSortsBothWays()
 	{
-		// Every column starts in the order middle, highest, lowest, so no comparison that does
-		// nothing leaves it sorted.
+		// Every column starts in the order middle, highest, lowest (the unit: Metric, IACS,
+		// Metric), so no comparison that does nothing leaves it sorted.
 		List<DataRecord> records = new List<DataRecord>
 		{
 			new DataRecord { cur_no = 2, dt = new DateTime(2024, 1, 2), temp = 200, comp = 2, coeff = 700, value = 5, unit = GlobalUnit.Metric },
