@@ -7,6 +7,6 @@ internal sealed class StartupBootstrap
     /// </summary>
     static StartupBootstrap()
     {
-        AppRuntime.StartupInitializer.jatXShfeUT();
+        AppRuntime.StartupInitializer.Initialize();
     }
 }

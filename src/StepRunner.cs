@@ -13,7 +13,7 @@ internal sealed class StepRunner
         do
         {
             ResourceLoader.EmbeddedResourceLoader.EnsureInitialized();
-            ControlServices.ControlRegistry.lLHifFIsCLsZtjvFfN0i();
+            ControlServices.ControlRegistry.RunStartupSequence();
             Application.Run(new ALVOVO.ConfigDlg());
             Utilities.UtilityBase.Flush();
         }
@@ -38,7 +38,7 @@ internal sealed class StepRunner
     /// </summary>
     static StepRunner()
     {
-        ControlServices.ControlRegistry.lLHifFIsCLsZtjvFfN0i();
-        AppRuntime.StartupInitializer.jatXShfeUT();
+        ControlServices.ControlRegistry.RunStartupSequence();
+        AppRuntime.StartupInitializer.Initialize();
     }
 }

@@ -7,7 +7,7 @@ namespace AppRuntime
 	internal static class StartupInitializer
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void jatXShfeUT()
+		internal static void Initialize()
 		{
 		}
 	}

@@ -128,7 +128,7 @@ namespace ALVOVO
         static ConfigDlg()
         {
             // Runs before the first instance or static member of ConfigDlg is used.
-            AppRuntime.StartupInitializer.jatXShfeUT();
+            AppRuntime.StartupInitializer.Initialize();
         }
     }
 }

@@ -14,7 +14,7 @@ namespace ControlServices
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void lLHifFIsCLsZtjvFfN0i()
+		internal static void RunStartupSequence()
 		{
 			Module1.RunStartupSequence();
 		}
