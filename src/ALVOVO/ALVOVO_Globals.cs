@@ -1,4 +1,3 @@
-using System;
 using System.Runtime.CompilerServices;
 using MITEZA_GLOBALS_001;
 
@@ -51,7 +50,7 @@ namespace ALVOVO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string UnitToText(GlobalUnit _unit)
 		{
-			return Convert.ToString(GlobalFormatter.GetUnitText(_unit));
+			return GlobalFormatter.GetUnitText(_unit);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -48,14 +48,13 @@ namespace ALVOVO
 		public static double getTemp(DataRecord obj)
 		{
 			// The raw temperature is held in tenths, so a stored 253 reads as 25.3.
-			return Convert.ToDouble(RuntimeHelpers.GetObjectValue(obj.temp)) / 10.0;
+			return obj.temp / 10.0;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int getComp(DataRecord obj)
 		{
-			// Overflow is checked, but a byte always fits in an int, so this cannot throw.
-			return checked((int)Math.Round(Convert.ToDouble(RuntimeHelpers.GetObjectValue(obj.comp))));
+			return obj.comp;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -153,7 +152,7 @@ namespace ALVOVO
 		{
 			// Divides the raw reading by the band step; for example a raw 1412 with coefficient
 			// 700 gives 1412 / 0.001 = 1412000.
-			return Convert.ToDouble(RuntimeHelpers.GetObjectValue(obj.value)) / getCoeff(obj);
+			return obj.value / getCoeff(obj);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -264,19 +263,19 @@ namespace ALVOVO
 		{
 			// Compares the enum values boxed, so the order follows the underlying numbers rather
 			// than the unit names.
-			return CompareObjectValues(RuntimeHelpers.GetObjectValue(obj1.unit), RuntimeHelpers.GetObjectValue(obj2.unit));
+			return CompareObjectValues(obj1.unit, obj2.unit);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int CompareByUnitDesc(DataRecord obj1, DataRecord obj2)
 		{
-			return CompareObjectValues(RuntimeHelpers.GetObjectValue(obj2.unit), RuntimeHelpers.GetObjectValue(obj1.unit));
+			return CompareObjectValues(obj2.unit, obj1.unit);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object FormatDate(DateTime o, GlobalDateFormat r)
+		internal static object FormatDate(DateTime date, GlobalDateFormat format)
 		{
-			return GlobalFormatter.FormatDate(o, r);
+			return GlobalFormatter.FormatDate(date, format);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -286,17 +285,17 @@ namespace ALVOVO
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object FormatDateObject(object o, GlobalDateFormat _dtfmt)
+		internal static object FormatDateObject(object date, GlobalDateFormat _dtfmt)
 		{
-			return FormatDate(Convert.ToDateTime(RuntimeHelpers.GetObjectValue(o)), _dtfmt);
+			return FormatDate(Convert.ToDateTime(date), _dtfmt);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int CompareObjectValues(object o, object r)
+		internal static int CompareObjectValues(object x, object y)
 		{
 			// Comparer.Default needs both values to be the same comparable type; a mix of types
 			// throws.
-			return Comparer.Default.Compare(RuntimeHelpers.GetObjectValue(o), RuntimeHelpers.GetObjectValue(r));
+			return Comparer.Default.Compare(x, y);
 		}
 	}
 }
