@@ -13,9 +13,9 @@ namespace Reports
 		private List<DataRecord> m_records;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static int CompareRecords(DataRecord o, DataRecord r)
+		private static int CompareRecords(DataRecord x, DataRecord y)
 		{
-			return DataRecord.CompareByTempAsc(o, r);
+			return DataRecord.CompareByTempAsc(x, y);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
