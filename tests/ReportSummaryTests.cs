@@ -20,10 +20,10 @@ public class ReportSummaryTests
 		records.AddRange(Readings(300, 1));
 		records.AddRange(Readings(250, 1));
 		summary.LoadRecords(records);
-		Assert.Equal(1.0, summary.MaxValue);
-		Assert.Equal(1.0, summary.Variance);
-		Assert.Equal(1.0, summary.Total);
-		Assert.Equal(250, summary.SelectedIndex);
+		Assert.Equal(1.0, summary.TripleFirst);
+		Assert.Equal(1.0, summary.TripleSecond);
+		Assert.Equal(1.0, summary.TripleThird);
+		Assert.Equal(250, summary.ReferenceTemp);
 	}
 
 	[Fact]
@@ -34,9 +34,9 @@ public class ReportSummaryTests
 		records.AddRange(Readings(300, 1));
 		summary.LoadRecords(records);
 		summary.LoadRecords(new List<DataRecord>());
-		Assert.Equal(0.0, summary.MaxValue);
-		Assert.Equal(0.0, summary.Variance);
-		Assert.Equal(0.0, summary.Total);
-		Assert.Equal(0, summary.SelectedIndex);
+		Assert.Equal(0.0, summary.TripleFirst);
+		Assert.Equal(0.0, summary.TripleSecond);
+		Assert.Equal(0.0, summary.TripleThird);
+		Assert.Equal(0, summary.ReferenceTemp);
 	}
 }

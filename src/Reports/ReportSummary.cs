@@ -12,7 +12,7 @@ namespace Reports
 
 		public double MinValue;
 
-		public double MaxValue;
+		public double TripleFirst;
 
 		public double MeanValue;
 
@@ -22,13 +22,13 @@ namespace Reports
 
 		public double Deviation;
 
-		public double Variance;
+		public double TripleSecond;
 
-		public double Total;
+		public double TripleThird;
 
 		public List<Measurement> Measurements;
 
-		public int SelectedIndex;
+		public int ReferenceTemp;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ReportSummary()
@@ -51,7 +51,8 @@ namespace Reports
 		private void FitSeries(List<double> values)
 		{
 			int bestIndex = 0;
-			// Fewer than three values skip the search, and MaxValue keeps whatever it held before.
+			// Fewer than three values skip the search, and TripleFirst keeps whatever it held
+			// before.
 			if (values.Count >= 3)
 			{
 				values.Sort();
@@ -81,43 +82,43 @@ namespace Reports
 						{
 							onCurve = false;
 						}
-						double distance = Math.Abs(values[i] - SelectedIndex);
-						// The triple is taken when it lies closer to SelectedIndex than the best
-						// so far, or whenever MaxValue and Variance differ, which can let a later
-						// triple replace a closer one.
-						if (onCurve && (distance < bestDistance || MaxValue != Variance))
+						double distance = Math.Abs(values[i] - ReferenceTemp);
+						// The triple is taken when it lies closer to ReferenceTemp than the best
+						// so far, or whenever TripleFirst and TripleSecond differ, which can let a
+						// later triple replace a closer one.
+						if (onCurve && (distance < bestDistance || TripleFirst != TripleSecond))
 						{
-							MaxValue = values[i];
-							Variance = values[i + 1];
-							Total = values[i + 2];
+							TripleFirst = values[i];
+							TripleSecond = values[i + 1];
+							TripleThird = values[i + 2];
 							bestDistance = distance;
 							bestIndex = i;
 						}
 					}
 				}
 			}
-			// An empty list or a MaxValue still at zero leaves the three results untouched; zero
-			// therefore also counts as "no triple found".
-			if (values.Count <= 0 || MaxValue == 0.0)
+			// An empty list or a TripleFirst still at zero leaves the three results untouched;
+			// zero therefore also counts as "no triple found".
+			if (values.Count <= 0 || TripleFirst == 0.0)
 			{
 				return;
 			}
 			for (int k = bestIndex + 1; k < values.Count; k++)
 			{
-				if (values[k] - MaxValue <= 0.25 && values[k] - MaxValue >= -0.25)
+				if (values[k] - TripleFirst <= 0.25 && values[k] - TripleFirst >= -0.25)
 				{
-					// Values within 0.25 of MaxValue are spread over the three results by
+					// Values within 0.25 of TripleFirst are spread over the three results by
 					// position: (index + 1) mod 3 picks which one moves halfway towards the value.
 					switch ((k + 1) % 3)
 					{
 					case 0:
-						MaxValue += (values[k] - MaxValue) * 0.5;
+						TripleFirst += (values[k] - TripleFirst) * 0.5;
 						break;
 					case 1:
-						Variance += (values[k] - Variance) * 0.5;
+						TripleSecond += (values[k] - TripleSecond) * 0.5;
 						break;
 					default:
-						Total += (values[k] - Total) * 0.5;
+						TripleThird += (values[k] - TripleThird) * 0.5;
 						break;
 					}
 				}
@@ -173,7 +174,7 @@ namespace Reports
 						FitSeries(values);
 						// The group's raw start temperature becomes the reference that
 						// FitSeries measures closeness against on the next group.
-						SelectedIndex = records[start].temp;
+						ReferenceTemp = records[start].temp;
 					}
 				}
 				start++;
