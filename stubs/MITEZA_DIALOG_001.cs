@@ -39,7 +39,7 @@ namespace MITEZA_DIALOG_001
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnOK(object o, EventArgs r)
+		private void OnOK(object sender, EventArgs e)
 		{
 			take();
 			DialogResult = DialogResult.OK;

@@ -18,7 +18,7 @@ public class ConfigDlgTests
 			Assert.Equal("", dlg.port);
 
 			bool helpVisibleAtClose = true;
-			dlg.FormClosing += (o, r) => helpVisibleAtClose = dlg.m_btnHelp.Visible;
+			dlg.FormClosing += (sender, e) => helpVisibleAtClose = dlg.m_btnHelp.Visible;
 			dlg.Show();
 			Assert.True(dlg.m_btnHelp.Visible);
 			dlg.m_btnOK.PerformClick();

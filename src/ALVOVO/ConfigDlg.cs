@@ -99,7 +99,7 @@ namespace ALVOVO
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnPortChanged(object o, EventArgs r)
+        private void OnPortChanged(object sender, EventArgs e)
         {
             // Entry 0 stands for no port and gives an empty string, replacing the text just read.
             m_port = m_cbxPort.cbx.Text;
@@ -107,7 +107,7 @@ namespace ALVOVO
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnUnitChanged(object o, EventArgs r)
+        private void OnUnitChanged(object sender, EventArgs e)
         {
             // The selected index goes through ChkBox2Unit rather than a cast; GlobalUnit values
             // are 1 and 17, not list positions.
