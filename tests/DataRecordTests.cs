@@ -15,7 +15,7 @@ public class DataRecordTests
 		Assert.Equal(7, DataRecord.getComp(r));
 		Assert.Equal(0.001, DataRecord.getCoeff(r));
 		Assert.Equal(1412.0, DataRecord.getStandardValue(r));
-		Assert.Equal(1412000.0, DataRecord.getValue(r), 6);
+		Assert.Equal(1.412, DataRecord.getValue(r), 6);
 		r.coeff = 1000;
 		Assert.Equal(0.005, DataRecord.getCoeff(r));
 		Assert.Equal(7060.0, DataRecord.getStandardValue(r));

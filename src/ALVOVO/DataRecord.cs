@@ -62,7 +62,7 @@ namespace ALVOVO
 		{
 			double result = 0.0;
 			// Maps the stored coefficient onto a decade step; any coefficient of 1000000 or more
-			// falls through and yields 0.0, which makes getValue divide by zero.
+			// falls through and yields 0.0, which makes getValue give 0.0.
 			if (obj.coeff < 100)
 			{
 				result = 0.0001;
@@ -150,9 +150,9 @@ namespace ALVOVO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static double getValue(DataRecord obj)
 		{
-			// Divides the raw reading by the band step; for example a raw 1412 with coefficient
-			// 700 gives 1412 / 0.001 = 1412000.
-			return obj.value / getCoeff(obj);
+			// Multiplies the raw reading by the band step; for example a raw 1412 with coefficient
+			// 700 gives 1412 * 0.001 = 1.412.
+			return obj.value * getCoeff(obj);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
