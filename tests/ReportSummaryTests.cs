@@ -24,6 +24,12 @@ public class ReportSummaryTests
 		Assert.Equal(1.0, summary.TripleSecond);
 		Assert.Equal(1.0, summary.TripleThird);
 		Assert.Equal(250, summary.ReferenceTemp);
+		// A later group in which no triple passes keeps nothing from the group before it.
+		records.AddRange(Readings(300, 5, 5, 5));
+		summary.LoadRecords(records);
+		Assert.Equal(0.0, summary.TripleFirst);
+		Assert.Equal(0.0, summary.TripleSecond);
+		Assert.Equal(0.0, summary.TripleThird);
 	}
 
 	[Fact]

@@ -51,8 +51,10 @@ namespace Reports
 		private void FitSeries(List<double> values)
 		{
 			int bestIndex = 0;
-			// Fewer than three values skip the search, and TripleFirst keeps whatever it held
-			// before.
+			TripleFirst = 0.0;
+			TripleSecond = 0.0;
+			TripleThird = 0.0;
+			// Fewer than three values skip the search, and the three results stay at zero.
 			if (values.Count >= 3)
 			{
 				values.Sort();
@@ -84,9 +86,8 @@ namespace Reports
 						}
 						double distance = Math.Abs(values[i] - ReferenceTemp);
 						// The triple is taken when it lies closer to ReferenceTemp than the best
-						// so far, or whenever TripleFirst and TripleSecond differ, which can let a
-						// later triple replace a closer one.
-						if (onCurve && (distance < bestDistance || TripleFirst != TripleSecond))
+						// so far.
+						if (onCurve && distance < bestDistance)
 						{
 							TripleFirst = values[i];
 							TripleSecond = values[i + 1];
